@@ -369,11 +369,11 @@ namespace MelviLor
                         m_slave_DeviceType.Add(device.deviceID,  device.deviceType);
                     }
                 }
-                // The native array is released only after every entry has been copied out. With
-                // zero slaves it is neither released nor is the list view refreshed.
-                API.BS2_ReleaseObject(array);
-                addSlaveDevicesToListView();
             }
+            // The native array is released only after every entry has been copied out. With zero
+            // slaves the list view is refreshed too, so it shows none.
+            API.BS2_ReleaseObject(array);
+            addSlaveDevicesToListView();
 
             Util.Logger.WriteLine("--Done - Search Slave");
 
@@ -1023,19 +1023,26 @@ namespace MelviLor
         /// key is 1. The device index must be valid, or the array lookup throws.
         /// </summary>
         private void updateCheckedListBoxAuthMode(UInt32 deviceID, uint[] checkedItems) {
-        	Int32 deviceIndex;
-            deviceIndex = Device_GetIndex(deviceID);
-            Dictionary<int, String> list = (m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2 || 
-                                            m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2_FP) ? 
-							authModeExItems : authModeItems;
-			foreach (KeyValuePair<int, String> item in list) {
+			foreach (KeyValuePair<int, String> item in getAuthModeList(deviceID)) {
         		checkedListBoxAuthMode.Items.Add(item.Value, (checkedItems[item.Key] == 1 ? CheckState.Checked : CheckState.Unchecked));
         	}
         }
 
         /// <summary>
-        /// The non-F2 path writes back the config exactly as read; the checked list does not feed
-        /// into it.
+        /// The table the auth mode list shows for this device.
+        /// </summary>
+        private Dictionary<int, String> getAuthModeList(UInt32 deviceID) {
+        	Int32 deviceIndex;
+            deviceIndex = Device_GetIndex(deviceID);
+            Dictionary<int, String> list = (m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2 || 
+                                            m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2_FP) ? 
+							authModeExItems : authModeItems;
+			return list;
+        }
+
+        /// <summary>
+        /// The non-F2 path writes the checked list the way it was read: each entry's slot becomes 1
+        /// when checked and 0 when not.
         /// </summary>
         private bool setAuthConfig(UInt32 deviceID) {
         	if (devicesInfo[deviceID].type == (ushort)BS2DeviceTypeEnum.FACESTATION_F2) {
@@ -1050,6 +1057,10 @@ namespace MelviLor
             BS2ErrorCode result = (BS2ErrorCode)API.BS2_GetAuthConfig(sdkContext, deviceID, out authConfig);
             if (result == BS2ErrorCode.BS_SDK_SUCCESS)
             {
+                foreach (KeyValuePair<int, String> item in getAuthModeList(deviceID)) {
+                    authConfig.authSchedule[item.Key] = checkedListBoxAuthMode.CheckedItems.Contains(item.Value) ? 1u : 0u;
+                }
+
                 result = (BS2ErrorCode)API.BS2_SetAuthConfig(sdkContext, deviceID, ref authConfig);
                 if (result == BS2ErrorCode.BS_SDK_SUCCESS)
                 {
