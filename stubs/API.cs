@@ -90,9 +90,13 @@ namespace MelviLor
                 {
                     terminal.address = BitConverter.ToUInt32(IPAddress.Parse(fields[2]).GetAddressBytes(), 0);
                     terminal.port = UInt16.Parse(fields[3]);
-                    // The IP settings start from the terminal's own address, with DHCP off.
+                    // The IP settings start from the terminal's own address, with DHCP off, in a
+                    // /24 network whose gateway is its first host.
                     BS2IpConfig ipConfig = (BS2IpConfig)terminal.configs[typeof(BS2IpConfig)];
+                    string gateway = fields[2].Substring(0, fields[2].LastIndexOf('.')) + ".1";
                     Encoding.ASCII.GetBytes(fields[2], 0, fields[2].Length, ipConfig.ipAddress, 0);
+                    Encoding.ASCII.GetBytes("255.255.255.0", 0, 13, ipConfig.subnetMask, 0);
+                    Encoding.ASCII.GetBytes(gateway, 0, gateway.Length, ipConfig.gateway, 0);
                 }
                 terminals[terminal.id] = terminal;
             }
