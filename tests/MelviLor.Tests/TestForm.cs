@@ -55,13 +55,39 @@ namespace MelviLor.Tests
         public List<string> Rows(string listView)
         {
             return Get<ListView>(listView).Items.Cast<ListViewItem>()
-                .Select(row => string.Join(" ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
+                .Select(row => string.Join(" ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).TrimEnd()).ToList();
         }
 
         /// <summary>Selects the row whose first column is the ID, as a click on it does.</summary>
         public void Select(string listView, uint id)
         {
-            Get<ListView>(listView).Items.Cast<ListViewItem>().Single(row => row.Text == id.ToString()).Selected = true;
+            ListView list = Get<ListView>(listView);
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().Single(row => row.Text == id.ToString()).Selected = true;
+        }
+
+        /// <summary>Searches the LAN and selects the terminal, which reads its settings.</summary>
+        public void Read(uint id)
+        {
+            if (Get<ListView>("listViewDevices").Items.Count == 0)
+                Click("buttonSearchInLAN");
+            Select("listViewDevices", id);
+        }
+
+        public CheckedListBox AuthModes
+        {
+            get { return Get<CheckedListBox>("checkedListBoxAuthMode"); }
+        }
+
+        public void CheckAuthMode(string mode)
+        {
+            AuthModes.SetItemChecked(AuthModes.Items.IndexOf(mode), true);
+        }
+
+        /// <summary>Clicks Save; returns the text of the message box it opened, or null.</summary>
+        public string Save()
+        {
+            return Answer(() => Click("buttonSave"));
         }
 
         public void SearchLAN()
