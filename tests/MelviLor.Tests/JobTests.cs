@@ -112,9 +112,7 @@ namespace MelviLor.Tests
         {
             using (TestForm ui = new TestForm())
             {
-                ui.Type("textBoxDeviceIP", "127.0.0.13");
-                ui.Type("textBoxDeviceID", XPASS_MASTER.ToString());
-                ui.Click("buttonSearchSlaveDevice");
+                ui.SearchSlaves("127.0.0.13", "51211", XPASS_MASTER);
                 Assert.Equal(new[] { "543000005 Xpass", "543000006 Xpass" }, ui.Rows("listViewSlaveDevices").OrderBy(row => row));
             }
         }
@@ -124,9 +122,7 @@ namespace MelviLor.Tests
         {
             using (TestForm ui = new TestForm())
             {
-                ui.Type("textBoxDeviceIP", "127.0.0.13");
-                ui.Type("textBoxDeviceID", XPASS_MASTER.ToString());
-                ui.Click("buttonSearchSlaveDevice");
+                ui.SearchSlaves("127.0.0.13", "51211", XPASS_MASTER);
                 ui.Select("listViewSlaveDevices", 543000006);
                 Assert.Equal("543000006", Clipboard.GetText());
             }

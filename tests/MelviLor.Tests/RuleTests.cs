@@ -108,14 +108,9 @@ namespace MelviLor.Tests
         {
             using (TestForm ui = new TestForm())
             {
-                ui.Type("textBoxDeviceIP", "127.0.0.13");
-                ui.Type("textBoxDeviceID", XPASS_MASTER.ToString());
-                ui.Click("buttonSearchSlaveDevice");
+                ui.SearchSlaves("127.0.0.13", "51211", XPASS_MASTER);
                 Assert.Equal(2, ui.Rows("listViewSlaveDevices").Count);
-                ui.Type("textBoxDeviceIP", "127.0.0.14");
-                ui.Type("textBoxDevicePort", "51212");
-                ui.Type("textBoxDeviceID", XPASS.ToString());
-                ui.Click("buttonSearchSlaveDevice");
+                ui.SearchSlaves("127.0.0.14", "51212", XPASS);
                 Assert.Empty(ui.Rows("listViewSlaveDevices"));
             }
         }

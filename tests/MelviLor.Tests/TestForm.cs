@@ -74,6 +74,15 @@ namespace MelviLor.Tests
             Select("listViewDevices", id);
         }
 
+        /// <summary>Searches the slaves of the master at the address, by the form's fields.</summary>
+        public void SearchSlaves(string ip, string port, uint master)
+        {
+            Type("textBoxDeviceIP", ip);
+            Type("textBoxDevicePort", port);
+            Type("textBoxDeviceID", master.ToString());
+            Click("buttonSearchSlaveDevice");
+        }
+
         public CheckedListBox AuthModes
         {
             get { return Get<CheckedListBox>("checkedListBoxAuthMode"); }
