@@ -871,7 +871,7 @@ namespace MelviLor
         /// </summary>
         private void getFaceConfig(UInt32 deviceID)
         {
-            Util.Logger.WriteLine("--Get IP Config");
+            Util.Logger.WriteLine("--Get Face Config");
 
             BS2FaceConfig faceConfig;
             BS2ErrorCode result = (BS2ErrorCode)API.BS2_GetFaceConfig(sdkContext, deviceID, out faceConfig);
@@ -926,7 +926,7 @@ namespace MelviLor
 
         private void getFingerprintConfig(UInt32 deviceID)
         {
-            Util.Logger.WriteLine("--Get IP Config");
+            Util.Logger.WriteLine("--Get Fingerprint Config");
 
             BS2FingerprintConfig fingerprintConfig;
             BS2ErrorCode result = (BS2ErrorCode)API.BS2_GetFingerprintConfig(sdkContext, deviceID, out fingerprintConfig);

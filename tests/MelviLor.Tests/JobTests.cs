@@ -72,7 +72,7 @@ namespace MelviLor.Tests
                 Assert.Equal("Face", ui.AuthModes.Items[0]);
                 Assert.True(ui.Get<CheckBox>("checkBoxDuplicateFace").Enabled);
                 foreach (string done in new[] { "--Done", "--Done - Get RS485 Config", "--Done - Get System Config", "--Done - Get IP Config",
-                    "--Done - Get Face Config", "--Done - Get Fingerprint Config", "--Done - Get Auth Config Ext", "Done - Read configuration" })
+                    "--Get Face Config", "--Done - Get Face Config", "--Get Fingerprint Config", "--Done - Get Fingerprint Config", "--Done - Get Auth Config Ext", "Done - Read configuration" })
                     Assert.Contains(done, ui.Log);
             }
         }
