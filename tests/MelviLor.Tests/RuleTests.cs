@@ -41,6 +41,16 @@ namespace MelviLor.Tests
         }
 
         [Fact]
+        public void SearchByIP_AnEmptyIPIsAskedFor()
+        {
+            using (TestForm ui = new TestForm())
+            {
+                Assert.Equal("Please enter the IP!", ui.Answer(() => ui.Click("buttonSearchDeviceByIP")));
+                Assert.Empty(ui.Rows("listViewDevices"));
+            }
+        }
+
+        [Fact]
         public void ErrorMessage_PrefixesOnlyANonZeroNumber()
         {
             using (TestForm ui = new TestForm())
