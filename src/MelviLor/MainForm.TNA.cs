@@ -76,9 +76,11 @@ namespace MelviLor
                 TextBox textBox = groupBoxTNA.Controls["textBoxCode" + (i+1)] as TextBox;
 				
 				string label = textBox.Text;
-				// Each label is written at offset i * 48. A label whose encoding is longer than 48
-				// bytes runs into the next code's slot, and past the 768-byte end it throws.
-				System.Text.Encoding.UTF8.GetBytes(label, 0, label.Length, tnaLabel, i * 48);
+				// Each label is written at offset i * 48 and cut after the last whole character that
+				// fits in its 48 bytes, so a long code never runs into the next code's slot.
+				int charsUsed, bytesUsed;
+				bool completed;
+				System.Text.Encoding.UTF8.GetEncoder().Convert(label.ToCharArray(), 0, label.Length, tnaLabel, i * 48, 48, true, out charsUsed, out bytesUsed, out completed);
 			}
 
 			Buffer.BlockCopy(tnaLabel, 0, tnaConfig.tnaExtInfo.tnaLabel, 0, 768);

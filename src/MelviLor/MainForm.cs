@@ -1262,7 +1262,14 @@ namespace MelviLor
         /// </summary>
         void ButtonSaveClick(object sender, EventArgs e)
         {
-            UInt32 deviceID = UInt32.Parse(textBoxDeviceID.Text);
+            UInt32 deviceID = (textBoxDeviceID.Text == "") ? 0 : UInt32.Parse(textBoxDeviceID.Text);
+            int index = Device_GetIndex(deviceID);
+
+            if (index < 0 || m_TNAConfig[index].tnaExtInfo.tnaLabel == null)
+            {
+                MessageBox.Show("Please select a device first!");
+                return;
+            }
 
             if (!checkBoxDHCP.Checked)
             {
@@ -1379,6 +1386,11 @@ namespace MelviLor
         {
         	// The label block holds 16 codes of 48 bytes each, 768 bytes in all. Code i starts at
         	// i * 48, so code 3 is bytes 96 to 143.
+        	// Nothing is pasted unless the copy came from a device that has been read.
+        	if (m_CopyTNAConfigIndex < 0 || m_TNAConfig[m_CopyTNAConfigIndex].tnaExtInfo.tnaLabel == null)
+        	{
+        		return;
+        	}
         	byte[] tnaLabel = m_TNAConfig[m_CopyTNAConfigIndex].tnaExtInfo.tnaLabel;
 
 			for (int i = 0; i < 16; i++)

@@ -176,6 +176,41 @@ namespace MelviLor.Tests
                 Assert.Null(ui.Save());
                 ui.Select("listViewDevices", F2);
                 Assert.Equal(new[] { "AB", "K" }, new[] { "textBoxCode1", "textBoxCode2" }.Select(ui.Text));
+                // Longer codes are cut at the last whole character that fits their slot.
+                ui.Type("textBoxCode1", full + "AAAAAAAAAAAA");
+                ui.Type("textBoxCode16", new string('é', 30));
+                Assert.Null(ui.Save());
+                ui.Select("listViewDevices", F2);
+                Assert.Equal(new[] { full, "K", new string('é', 24) }, new[] { "textBoxCode1", "textBoxCode2", "textBoxCode16" }.Select(ui.Text));
+            }
+        }
+
+        [Fact]
+        public void Save_WithoutAReadDeviceAsksForOne()
+        {
+            using (TestForm ui = new TestForm())
+            {
+                Assert.Equal("Please select a device first!", ui.Save());
+                ui.SearchLAN();
+                ui.Type("textBoxDeviceID", XPASS.ToString());
+                Assert.Equal("Please select a device first!", ui.Save());
+            }
+        }
+
+        [Fact]
+        public void PasteTNA_WithoutACopyFromAReadDeviceChangesNothing()
+        {
+            using (TestForm ui = new TestForm())
+            {
+                ui.Read(F2);
+                ui.Type("textBoxCode3", "KEEP");
+                foreach (string id in new[] { "123", XPASS.ToString() })
+                {
+                    ui.Type("textBoxDeviceID", id);
+                    ui.Click("buttonCopyTNA");
+                    ui.Click("buttonPasteTNA");
+                    Assert.Equal("KEEP", ui.Text("textBoxCode3"));
+                }
             }
         }
 
