@@ -95,7 +95,7 @@ namespace MelviLor
 
             Util.Logger.WriteLine("--Done");
 
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 	}
 }

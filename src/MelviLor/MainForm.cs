@@ -646,8 +646,8 @@ namespace MelviLor
         
         /// <summary>
         /// Mirrors the read path: extended config first, older config on failure. The current
-        /// config is read first so fields other than mode are written back unchanged. It always
-        /// returns true.
+        /// config is read first so fields other than mode are written back unchanged. It returns
+        /// true only when the device took the write.
         /// </summary>
         private bool setRS485ConfigEx(UInt32 deviceID)
         {
@@ -702,7 +702,7 @@ namespace MelviLor
 
             Util.Logger.WriteLine("--Done - Set RS485 Config");
 
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
         
         private void getSystemConfig(UInt32 deviceID)
@@ -724,7 +724,7 @@ namespace MelviLor
         }
 
         /// <summary>
-        /// Read-modify-write, so that only syncTime changes. It always returns true.
+        /// Read-modify-write, so that only syncTime changes. It returns true only on success.
         /// </summary>
         private bool setSystemConfig(UInt32 deviceID)
         {
@@ -753,7 +753,7 @@ namespace MelviLor
             }
 
             Util.Logger.WriteLine("--Done - Set System Config");
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 
         /// <summary>
@@ -784,8 +784,8 @@ namespace MelviLor
 
         /// <summary>
         /// Read-modify-write. With DHCP on, the stored address fields are sent back as read. It
-        /// returns false only when the gateway or mask text fails to parse, and nothing is sent in
-        /// that case.
+        /// returns false when the gateway or mask text fails to parse, and nothing is sent in that
+        /// case, or when the device refuses the read or the write.
         /// </summary>
         private bool setIPConfig(UInt32 deviceID)
         {
@@ -862,7 +862,7 @@ namespace MelviLor
             }
 
             Util.Logger.WriteLine("--Done - Set IP Config");
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 
         /// <summary>
@@ -891,7 +891,7 @@ namespace MelviLor
         }
 
         /// <summary>
-        /// Read-modify-write of checkDuplicate only. It always returns true.
+        /// Read-modify-write of checkDuplicate only. It returns true only on success.
         /// </summary>
         private bool setFaceConfig(UInt32 deviceID)
         {
@@ -921,7 +921,7 @@ namespace MelviLor
             }
 
             Util.Logger.WriteLine("--Done - Set Face Config");
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 
         private void getFingerprintConfig(UInt32 deviceID)
@@ -943,7 +943,7 @@ namespace MelviLor
         }
 
         /// <summary>
-        /// Read-modify-write of advancedEnrollment only. It always returns true.
+        /// Read-modify-write of advancedEnrollment only. It returns true only on success.
         /// </summary>
         private bool setFingerprintConfig(UInt32 deviceID)
         {
@@ -974,7 +974,7 @@ namespace MelviLor
 
             Util.Logger.WriteLine("--Done - Set Fingerprint Config");
 
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 
         /// <summary>
@@ -1078,7 +1078,7 @@ namespace MelviLor
 
             Util.Logger.WriteLine("--Done - Set Auth Config");
 
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
 
         /// <summary>
@@ -1163,7 +1163,7 @@ namespace MelviLor
 
             Util.Logger.WriteLine("--Done - Set Auth ConfigExt");
 
-            return true;
+            return result == BS2ErrorCode.BS_SDK_SUCCESS;
         }
         
         /// <summary>
