@@ -172,9 +172,10 @@ namespace MelviLor
             // initialize SDK
             if (API.BS2_Initialize(sdkContext) != (int)BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                // On a failed initialise the context is released, but sdkContext keeps the
-                // released pointer value.
+                // On a failed initialise the context is released and cleared, so a later form
+                // allocates a new one.
                 API.BS2_ReleaseContext(sdkContext);
+                sdkContext = IntPtr.Zero;
             }
 		}
 		
@@ -267,6 +268,7 @@ namespace MelviLor
                         if (e != BS2ErrorCode.BS_SDK_SUCCESS)
                         {
                             Util.Logger.WriteLine("--Can't get device information.");
+                            API.BS2_DisconnectDevice(sdkContext, deviceOut);
                             return ErrorMessage((int)e, "Can't get device information.");
                         }
                         devicesInfo.Add(deviceOut, deviceInfo);
@@ -323,6 +325,11 @@ namespace MelviLor
             string result = SearchDevice_ByIP2(ip, port, master_deviceID, setFocus);
             initSlaveList();
             string result3 = result + searchSlave(master_deviceID, false);
+            // The master was left connected only for the slave search.
+            if (result == "")
+            {
+                Device_Disconnect(master_deviceID);
+            }
             Util.Logger.WriteLine("Done - Search slave devices.");
             return result3;
         }
@@ -430,8 +437,11 @@ namespace MelviLor
                         result = (BS2ErrorCode)API.BS2_GetDeviceInfo(sdkContext, deviceID, out info);
                         if (result != BS2ErrorCode.BS_SDK_SUCCESS)
                         {
-                            // Returning here leaves the count at the full found number while later
-                            // slots still hold data from before.
+                            // The count is cut to the slots filled so far, and the list shows
+                            // only those.
+                            API.BS2_ReleaseObject(foundDevicesInfo);
+                            m_NumOfDevice = i;
+                            addDevicesToListView();
                             return ErrorMessage((int)result, "Can't get device information.");
                         }
                         m_DeviceID[i] = deviceID;
@@ -458,6 +468,7 @@ namespace MelviLor
             catch (Exception e)
             {
                 Util.Logger.WriteLine(e.Message);
+                return ErrorMessage(-1, "Exception in SearchDevice_InLAN: " + e.Message);
             }
             return "";
         }
