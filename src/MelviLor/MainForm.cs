@@ -648,6 +648,7 @@ namespace MelviLor
             }
             else
             {
+                comboBoxRS485.Enabled = true;
                 // Only the first channel's mode is shown.
                 comboBoxRS485.SelectedIndex = rs485Config.mode[0] - 1;
             }
@@ -1256,9 +1257,11 @@ namespace MelviLor
             {
                 MessageBox.Show("Please enter the IP!");
                 textBoxDeviceIP.Focus();
+                return;
             } else if (textBoxDevicePort.Text == "") {
 				MessageBox.Show("Please enter the Port!");
                 textBoxDevicePort.Focus();
+                return;
             }
             int port = (textBoxDevicePort.Text == "") ? 0 : Int32.Parse(textBoxDevicePort.Text);
             UInt32 deviceID = (textBoxDeviceID.Text == "") ? 0 : UInt32.Parse(textBoxDeviceID.Text);
@@ -1329,15 +1332,18 @@ namespace MelviLor
             {
                 MessageBox.Show("Please enter the IP!");
                 textBoxDeviceIP.Focus();
+                return;
             }
             else if (textBoxDevicePort.Text == "")
             {
             	MessageBox.Show("Please enter the Port!");
                 textBoxDevicePort.Focus();
+                return;
             } else if (textBoxDeviceID.Text == "")
             {
             	MessageBox.Show("Please enter the Serial Number!");
                 textBoxDeviceID.Focus();
+                return;
             }
             int port = (textBoxDevicePort.Text == "") ? 0 : Int32.Parse(textBoxDevicePort.Text);
             UInt32 deviceID = (textBoxDeviceID.Text == "") ? 0 : UInt32.Parse(textBoxDeviceID.Text);
@@ -1367,6 +1373,7 @@ namespace MelviLor
             if (deviceID == 0)
             {
                 MessageBox.Show("Please enter the Serial Number!");
+                return;
             }
 
             Device_Connect(deviceID);
@@ -1388,6 +1395,7 @@ namespace MelviLor
             if (deviceID == 0)
             {
                 MessageBox.Show("Please enter the Serial Number!");
+                return;
             }
 
             m_CopyTNAConfigIndex = Device_GetIndex(deviceID);
@@ -1441,6 +1449,7 @@ namespace MelviLor
             if (deviceID == 0)
             {
                 MessageBox.Show("Please enter the Serial Number!");
+                return;
             }
 
             Util.Logger.WriteLine("Update firmware");
