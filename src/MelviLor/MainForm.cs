@@ -180,7 +180,7 @@ namespace MelviLor
 		}
 		
 		//Search device by IP
-        public string SearchDevice_ByIP2(string ip, int port, UInt32 p_deviceID, bool setFocus)
+        public string SearchDevice_ByIP2(string ip, int port, UInt32 p_deviceID, bool keepConnected)
         {
 
             Util.Logger.WriteLine("Searching device by IP. Please wait!");
@@ -287,7 +287,7 @@ namespace MelviLor
                 }
 
                 // Slave search takes this path: the master stays connected for BS2_GetSlaveDevice.
-                if (setFocus)
+                if (keepConnected)
                 {
                     return "";
                 }
@@ -321,17 +321,16 @@ namespace MelviLor
         public string SearchDevice_ByIP2_Slave(string ip, int port, UInt32 p_deviceID, UInt32 master_deviceID)
         {
             Util.Logger.WriteLine("Searching slave devices. Please wait!");
-        	bool setFocus = true;
-            string result = SearchDevice_ByIP2(ip, port, master_deviceID, setFocus);
+            string result = SearchDevice_ByIP2(ip, port, master_deviceID, keepConnected: true);
             initSlaveList();
-            string result3 = result + searchSlave(master_deviceID, false);
+            string searchResult = result + searchSlave(master_deviceID, false);
             // The master was left connected only for the slave search.
             if (result == "")
             {
                 Device_Disconnect(master_deviceID);
             }
             Util.Logger.WriteLine("Done - Search slave devices.");
-            return result3;
+            return searchResult;
         }
         
         /// <summary>
@@ -583,10 +582,10 @@ namespace MelviLor
                 ip += ((m_DeviceAddr[i] >> 16) & 0xFF).ToString() + ".";
                 ip += ((m_DeviceAddr[i] >> 24) & 0xFF).ToString();
 
-                ListViewItem items = new ListViewItem(m_DeviceID[i].ToString());
-                items.SubItems.Add(type);
-                items.SubItems.Add(ip);
-                listViewDevices.Items.Add(items);
+                ListViewItem item = new ListViewItem(m_DeviceID[i].ToString());
+                item.SubItems.Add(type);
+                item.SubItems.Add(ip);
+                listViewDevices.Items.Add(item);
             }
             return "";
         }
@@ -600,17 +599,17 @@ namespace MelviLor
 
             listViewSlaveDevices.Items.Clear();
 
-            foreach (DictionaryEntry dea in m_slave_master)
+            foreach (DictionaryEntry slave in m_slave_master)
             {
                 // The type is stored boxed as a Hashtable value, so it is converted through a
                 // string to UInt16 before the enum lookup.
-                string type = API.productNameDictionary[(BS2DeviceTypeEnum)(UInt16)Convert.ToUInt16(m_slave_DeviceType[dea.Key].ToString())];
+                string type = API.productNameDictionary[(BS2DeviceTypeEnum)(UInt16)Convert.ToUInt16(m_slave_DeviceType[slave.Key].ToString())];
 
-                ListViewItem items = new ListViewItem(dea.Key.ToString());
-                items.SubItems.Add(type);
-                items.SubItems.Add("");
-                items.SubItems.Add("");
-                listViewSlaveDevices.Items.Add(items);
+                ListViewItem item = new ListViewItem(slave.Key.ToString());
+                item.SubItems.Add(type);
+                item.SubItems.Add("");
+                item.SubItems.Add("");
+                listViewSlaveDevices.Items.Add(item);
             }
             return "";
         }
@@ -993,7 +992,7 @@ namespace MelviLor
         /// FaceStation F2 uses the extended schedule. Other devices show authSchedule entries, with
         /// at most the first 50 copied.
         /// </summary>
-        private void getGetAuthConfig(UInt32 deviceID)
+        private void getAuthConfig(UInt32 deviceID)
         {
             checkedListBoxAuthMode.Items.Clear();
             
@@ -1200,7 +1199,7 @@ namespace MelviLor
 			getIPConfig(deviceID);
 			getFaceConfig(deviceID);
 			getFingerprintConfig(deviceID);
-			getGetAuthConfig(deviceID);
+			getAuthConfig(deviceID);
 			
 			Device_Disconnect(deviceID);
 			Util.Logger.WriteLine("Done - Read configuration");
