@@ -603,7 +603,7 @@ namespace MelviLor
             {
                 // The type is stored boxed as a Hashtable value, so it is converted through a
                 // string to UInt16 before the enum lookup.
-                string type = API.productNameDictionary[(BS2DeviceTypeEnum)(UInt16)Convert.ToUInt16(m_slave_DeviceType[slave.Key].ToString())];
+                string type = API.productNameDictionary[(BS2DeviceTypeEnum)Convert.ToUInt16(m_slave_DeviceType[slave.Key].ToString())];
 
                 ListViewItem item = new ListViewItem(slave.Key.ToString());
                 item.SubItems.Add(type);
@@ -1045,10 +1045,9 @@ namespace MelviLor
         private Dictionary<int, String> getAuthModeList(UInt32 deviceID) {
         	Int32 deviceIndex;
             deviceIndex = Device_GetIndex(deviceID);
-            Dictionary<int, String> list = (m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2 || 
-                                            m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2_FP) ? 
-							authModeExItems : authModeItems;
-			return list;
+            return (m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2 || 
+                    m_DeviceType[deviceIndex] == (ushort)BS2DeviceTypeEnum.FACESTATION_F2_FP) ? 
+                authModeExItems : authModeItems;
         }
 
         /// <summary>
@@ -1145,7 +1144,6 @@ namespace MelviLor
                     checkedItemsKeys.Add(key);
                 }
 
-                uint[] pos = checkedItemsKeys.ToArray();
                 for (uint i = 0; i < authConfigExt.extAuthSchedule.Length; i++)
 	            {
 	                if (i > 49) {
@@ -1154,7 +1152,7 @@ namespace MelviLor
 	                // Slot 0 is always written as 11. Every other slot becomes 1 when its key was
 	                // checked and 0 otherwise. For example, with "Face + PIN" checked, slot 13 =
 	                // 1.
-	                authConfigExt.extAuthSchedule[i] = ((uint)(i == 0 ? 11 : pos.Contains(i) == true ? 1 : 0));
+	                authConfigExt.extAuthSchedule[i] = ((uint)(i == 0 ? 11 : checkedItemsKeys.Contains(i) == true ? 1 : 0));
 	            }
 
                 result = (BS2ErrorCode)API.BS2_SetAuthConfigExt(sdkContext, deviceID, ref authConfigExt);
