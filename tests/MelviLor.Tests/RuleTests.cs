@@ -191,7 +191,7 @@ namespace MelviLor.Tests
             using (TestForm ui = new TestForm())
             {
                 Assert.Equal("Please select a device first!", ui.Save());
-                ui.SearchLAN();
+                ui.Click("buttonSearchInLAN");
                 ui.Type("textBoxDeviceID", XPASS.ToString());
                 Assert.Equal("Please select a device first!", ui.Save());
             }

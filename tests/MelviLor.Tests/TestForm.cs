@@ -99,11 +99,6 @@ namespace MelviLor.Tests
             return Answer(() => Click("buttonSave"));
         }
 
-        public void SearchLAN()
-        {
-            Click("buttonSearchInLAN");
-        }
-
         /// <summary>
         /// Runs the step and closes the message box it opens (modal under Mono); returns the box's
         /// text, or null when none opened.
